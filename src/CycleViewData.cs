@@ -3,7 +3,6 @@ using System.Linq;
 
 using Siemens.Welrator.Hmi.Utah.Common.UI.GridControl.DataBinding;
 using Siemens.Welrator.Hmi.Utah.Common.Base;
-using Siemens.Welrator.Hmi.Utah.Cycles;
 using Siemens.Welrator.Hmi.Utah.Common.UI.GridControl.DataBinding.UtahDependencies;
 
 namespace Siemens.Welrator.Hmi.Utah.Cycles
