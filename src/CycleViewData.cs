@@ -21,7 +21,7 @@ namespace Siemens.Welrator.Hmi.Utah.Cycles
         public CycleViewData(IHmiObjects manager, HmiObjectHandle parent, HmiObjectColumn[] columns)
             : base(
                           // Object collection with all cycles ordered by Name.
-                          manager.GetHmiObjectCollection((IHmiObjectCollectionEventFilter)null, parent, "Name ASC")
+                          manager.GetHmiObjectCollection(null, parent, "Name ASC")
                           // Column descriptions.
                           , columns)
         {
